@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class TotalCoins : MonoBehaviour
+{
+    public int coins;
+
+    public void AddCoins(int amount)
+    {
+        coins += amount;
+        Debug.Log("Total coins: " + coins);
+    }
+}
