@@ -7,7 +7,7 @@ public class MouseDrag : MonoBehaviour
 
     void Update()
     {
-        // Kept on release: UnityAds reads it then.
+        // isDrag stays on release: UnityAds reads it then.
         if (Input.GetKeyDown(KeyCode.Mouse0))
         {
             start = Input.mousePosition;
