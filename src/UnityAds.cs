@@ -36,9 +36,9 @@ public class UnityAds : MonoBehaviour
             MouseUp (Input.mousePosition);
         }
     }
-    void MouseUp (Vector3 a)
+    void MouseUp (Vector3 position)
     {
-        Ray ray = uiCam.ScreenPointToRay (a);
+        Ray ray = uiCam.ScreenPointToRay (position);
 
         // Hits are matched by collider name, so renaming either button object silently disables
         // it.
