@@ -44,11 +44,10 @@ public class UnityAds : MonoBehaviour
         // it.
         if (Physics.Raycast (ray, out hit, 500f)) {
 
-            string s = hit.collider.name;
 
 
 
-            switch (s) {
+            switch (hit.collider.name) {
             case "freeCashBack":
                 watchPnl.SetActive(true);
                 carSelect.SetActive(false);
